@@ -329,6 +329,23 @@ class ConfigFile
         }
     }
 
+    /// <summary>
+    /// The elements of this file that the reference lacks or holds with other bytes.
+    /// </summary>
+    public ConfigFile MakeDiff(ConfigFile reference)
+    {
+        ConfigFile diff = new ConfigFile();
+        foreach (KeyValuePair<int, byte[]> element in elements)
+        {
+            byte[] refData = reference.GetElement(element.Key);
+            if (refData == null || !System.Linq.Enumerable.SequenceEqual(refData, element.Value))
+            {
+                diff.SetElement(element.Key, element.Value);
+            }
+        }
+        return diff;
+    }
+
     public List<int> GetParamIds()
     {
         List<int> i = null;

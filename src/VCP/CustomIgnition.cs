@@ -457,5 +457,61 @@ namespace VCP
 			numericUpDown_StateDuration.Enabled = checkBox_StateDuration.Checked;
 			UpdateWarning();
 		}
+
+		private void checkBox_RPM_CheckedChanged(object sender, EventArgs e)
+		{
+			numericUpDown_RPM.Enabled = checkBox_RPM.Checked;
+			UpdateWarning();
+		}
+
+		private void checkBox_WheelSpeed_CheckedChanged(object sender, EventArgs e)
+		{
+			numericUpDown_WheelSpeed.Enabled = checkBox_WheelSpeed.Checked;
+			UpdateWarning();
+		}
+
+		private void cbCANignition_CheckedChanged(object sender, EventArgs e)
+		{
+			UpdateWarning();
+		}
+
+		/// <summary>
+		/// The inverse of CustomIgnition_FormClosing. A stored value outside a control's range is
+		/// brought to its nearest end.
+		/// </summary>
+		private unsafe void CustomIgnition_Load(object sender, EventArgs e)
+		{
+			byte* prof = (byte*)Module1.profile_for_config;
+			int mask = *(ushort*)(prof + 2004);
+			checkBox_DIN1.Checked = (mask & 1) != 0;
+			checkBox_DIN2.Checked = (mask & 2) != 0;
+			checkBox_DIN3.Checked = (mask & 4) != 0;
+			checkBox_DIN4.Checked = (mask & 8) != 0;
+			checkBox_MovSens.Checked = (mask & 16) != 0;
+			checkBox_PowerSupply.Checked = (mask & 32) != 0;
+			checkBox_RPM.Checked = (mask & 64) != 0;
+			checkBox_WheelSpeed.Checked = (mask & 128) != 0;
+			checkBox_GPSSpeed.Checked = (mask & 256) != 0;
+			checkBox_StateDuration.Checked = (mask & 512) != 0;
+			rbOR.Checked = (mask & 1024) != 0;
+			rbAND.Checked = !rbOR.Checked;
+			cbCANignition.Checked = (mask & 2048) != 0;
+			SetValue(numericUpDown_GPSSpeed, prof[2014]);
+			SetValue(numericUpDown_PowerSupply, *(ushort*)(prof + 2006));
+			SetValue(numericUpDown_RPM, *(ushort*)(prof + 2008) / 8);
+			SetValue(numericUpDown_WheelSpeed, *(ushort*)(prof + 2010) / 256);
+			SetValue(numericUpDown_StateDuration, *(ushort*)(prof + 2012));
+			numericUpDown_PowerSupply.Enabled = checkBox_PowerSupply.Checked;
+			numericUpDown_GPSSpeed.Enabled = checkBox_GPSSpeed.Checked;
+			numericUpDown_RPM.Enabled = checkBox_RPM.Checked;
+			numericUpDown_WheelSpeed.Enabled = checkBox_WheelSpeed.Checked;
+			numericUpDown_StateDuration.Enabled = checkBox_StateDuration.Checked;
+			UpdateWarning();
+		}
+
+		private static void SetValue(NumericUpDown control, int value)
+		{
+			control.Value = Math.Max(control.Minimum, Math.Min(control.Maximum, value));
+		}
 	}
 }

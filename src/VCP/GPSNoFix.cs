@@ -119,6 +119,73 @@ namespace VCP
 
         }
 
+        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        {
+            showTimelessTrackingGroup(this.checkBox_EnableTimelessSend);
+        }
+
+        private void comboBox_TimeSync_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.UpdateNTPRefreshVisiblity();
+        }
+
+        private void checkBox_CollectData_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        // Base parameters: time sync 147 (byte at 22324), NTP server 148 (40 bytes at 22325),
+        // refresh interval 149 (byte at 22366, hours), timeless send 150 (byte at 414), collect
+        // data 151 (byte at 415), GSM tracking 153 (byte at 22368), track when engine on 154
+        // (byte at 22369), request interval 155 and request position after 156 (ushorts at 22370
+        // and 22372, seconds).
+        private unsafe void GPSNoFix_Load(object sender, EventArgs e)
+        {
+            byte* base_bytes = (byte*)Module1.base_config;
+            string timeSync;
+            foreach (string name in itemMap.Values)
+            {
+                this.comboBox_TimeSync.Items.Add(name);
+            }
+            if (!itemMap.TryGetValue(base_bytes[22324], out timeSync))
+                timeSync = itemMap[0];
+            this.comboBox_TimeSync.SelectedItem = timeSync;
+            this.textBox_NTPServer.Text = new string((sbyte*)base_bytes, 22325, (int)Module1.strnlen((sbyte*)base_bytes + 22325, 40));
+            SetValue(this.numericUpDown_RefreshInterval, base_bytes[22366]);
+            this.checkBox_EnableTimelessSend.Checked = base_bytes[414] != 0;
+            this.checkBox_CollectData.Checked = base_bytes[415] != 0;
+            // Tracking that is already on was warned about when it was switched on.
+            Module1.ef = base_bytes[22368] != 0;
+            this.checkBox_EnableGSMTracking.Checked = base_bytes[22368] != 0;
+            this.checkBox_TrackWhenEngineOn.Checked = base_bytes[22369] != 0;
+            SetValue(this.nud_RequestInterval, *(ushort*)(base_bytes + 22370));
+            SetValue(this.nud_RequestPositionAfter, *(ushort*)(base_bytes + 22372));
+            showTimelessTrackingGroup(this.checkBox_EnableTimelessSend);
+            showGSMtrackingGroup(this.checkBox_EnableGSMTracking);
+        }
+
+        private unsafe void GPSNoFix_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            byte* base_bytes = (byte*)Module1.base_config;
+            int i;
+            base_bytes[22324] = (byte)itemMap.GetKey((string)this.comboBox_TimeSync.SelectedItem);
+            for (i = 0; i < 40; i++)
+            {
+                base_bytes[22325 + i] = i < this.textBox_NTPServer.Text.Length ? (byte)this.textBox_NTPServer.Text[i] : (byte)0;
+            }
+            base_bytes[22366] = (byte)this.numericUpDown_RefreshInterval.Value;
+            base_bytes[414] = (byte)(this.checkBox_EnableTimelessSend.Checked ? 1 : 0);
+            base_bytes[415] = (byte)(this.checkBox_CollectData.Checked ? 1 : 0);
+            base_bytes[22368] = (byte)(this.checkBox_EnableGSMTracking.Checked ? 1 : 0);
+            base_bytes[22369] = (byte)(this.checkBox_TrackWhenEngineOn.Checked ? 1 : 0);
+            *(ushort*)(base_bytes + 22370) = (ushort)this.nud_RequestInterval.Value;
+            *(ushort*)(base_bytes + 22372) = (ushort)this.nud_RequestPositionAfter.Value;
+        }
+
+        private static void SetValue(NumericUpDown control, int value)
+        {
+            control.Value = Math.Max(control.Minimum, Math.Min(control.Maximum, value));
+        }
+
 
     }
 }

@@ -27,6 +27,22 @@ namespace VCP
 
 		private Container components;
 
+		public string TesterName
+		{
+			get
+			{
+				return textBox1.Text;
+			}
+		}
+
+		public string SaveFolder
+		{
+			get
+			{
+				return loadedPathFromResourceFile;
+			}
+		}
+
 		/// <summary>
 		/// Reads the save folder from the first line of user.settings in the current directory.
 		/// </summary>
@@ -199,6 +215,21 @@ namespace VCP
 
 		private void textBox1_Enter(object sender, EventArgs e)
 		{
+		}
+
+		private void button1_Click(object sender, EventArgs e)
+		{
+			DialogResult = DialogResult.OK;
+			Close();
+		}
+
+		private void textBox1_KeyDown(object sender, KeyEventArgs e)
+		{
+			// Enter confirms the name once button1 allows it.
+			if (e.KeyCode == Keys.Enter && button1.Enabled)
+			{
+				button1_Click(sender, e);
+			}
 		}
 	}
 }
