@@ -37,8 +37,8 @@ class KVParser
 			{
 				text2 = match.Groups[1].Value;
 				value = match.Groups[2].Value;
-				// A repeated name makes Add throw.
-				dictionary.Add(text2, value);
+				// A repeated name keeps its last value.
+				dictionary[text2] = value;
 			}
 		}
 		return dictionary;

@@ -38,9 +38,9 @@ unsafe class VoltageParser
 			{
 				text3 = match.Groups[1].Value;
 				s = match.Groups[2].Value;
-				// A repeated name makes Add throw, and a digit run too large for an int makes
+				// A repeated name keeps its last value; a digit run too large for an int makes
 				// Convert.ToInt32 throw.
-				dictionary.Add(text3, Convert.ToInt32(s));
+				dictionary[text3] = Convert.ToInt32(s);
 			}
 		}
 		// A name missing from the report leaves that field of arg as it was.

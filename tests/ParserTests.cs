@@ -15,6 +15,9 @@ namespace VCP.Tests
             Assert.Equal("356938035643809", values["IMEI"]);
             Assert.Equal("2.41", values["FW"]);
             Assert.Equal("17", values["GSM"]);
+
+            values = new KVParser().parse("GSM: 17 dBm\nGSM: 19 dBm\n");
+            Assert.Equal("19", values["GSM"]);
         }
 
         [Fact]
@@ -22,7 +25,7 @@ namespace VCP.Tests
         {
             volt_info_str volts = new volt_info_str();
             volts.vbatVolt = 4100;
-            byte[] report = Encoding.ASCII.GetBytes("AIN1:1200\nVin:24100\nVchrg:13\nAIN2:high\nIN_GPS:3300\n\0");
+            byte[] report = Encoding.ASCII.GetBytes("AIN1:1200\nVin:24000\nVin:24100\nVchrg:13\nAIN2:high\nIN_GPS:3300\n\0");
 
             fixed (byte* text = report)
             {
