@@ -63,6 +63,9 @@ namespace VCP.Tests
                 Find<CheckBox>(dialog, "checkBox_GPSSpeed").Checked = true;
                 Assert.Equal(CustomIgnition.Warning.Sleep, dialog.CurrentWarning);
                 Assert.True(Find<Label>(dialog, "label_SleepMode").Visible);
+                Find<CheckBox>(dialog, "checkBox_RPM").Checked = true;
+                Assert.Equal(CustomIgnition.Warning.DeepSleep, dialog.CurrentWarning);
+                Find<CheckBox>(dialog, "checkBox_RPM").Checked = false;
 
                 HardwareVersion.Current = new HardwareVersion(HW.VCPN_0);
                 Find<CheckBox>(dialog, "cbCANignition").Checked = true;

@@ -86,17 +86,16 @@ namespace VCP
 		{
 			get
 			{
-				// GPS speed gives the milder warning only when the hardware reports normal sleep;
-				// otherwise it falls through to the deep sleep case below.
-				if (checkBox_GPSSpeed.Checked && HardwareVersion.Current.HasNormalSleep())
-				{
-					return Warning.Sleep;
-				}
 				// RPM, wheel speed and vehicle bus ignition always raise the deep sleep warning,
-				// whatever the hardware.
+				// whatever the hardware, and so does GPS speed without normal sleep.
 				if ((checkBox_GPSSpeed.Checked && !HardwareVersion.Current.HasNormalSleep()) || checkBox_RPM.Checked || checkBox_WheelSpeed.Checked || cbCANignition.Checked)
 				{
 					return Warning.DeepSleep;
+				}
+				// Otherwise GPS speed gives the milder warning when the hardware reports normal sleep.
+				if (checkBox_GPSSpeed.Checked && HardwareVersion.Current.HasNormalSleep())
+				{
+					return Warning.Sleep;
 				}
 				return Warning.None;
 			}
