@@ -155,7 +155,7 @@ internal partial class Module1
             }
 
             if (MinorId == 50) {
-                *(sbyte *)pBuffer = (sbyte)profile_bytes[200];
+                *pBuffer = (sbyte)profile_bytes[200];
                 result = 1;
                 return result;
             }
@@ -185,7 +185,7 @@ internal partial class Module1
             }
 
             if (MinorId == 109) {
-                *(sbyte *)pBuffer = (sbyte)profile_bytes[2014];
+                *pBuffer = (sbyte)profile_bytes[2014];
                 result = 1;
                 return result;
             }
@@ -210,13 +210,13 @@ internal partial class Module1
             }
 
             if (MinorId == 120) {
-                *(sbyte *)pBuffer = (sbyte)profile_bytes[1806];
+                *pBuffer = (sbyte)profile_bytes[1806];
                 result = 1;
                 return result;
             }
 
             if (MinorId == 121) {
-                *(sbyte *)pBuffer = (sbyte)profile_bytes[1823];
+                *pBuffer = (sbyte)profile_bytes[1823];
                 result = 1;
                 return result;
             }
@@ -228,7 +228,7 @@ internal partial class Module1
             }
 
             if (MinorId == 123) {
-                *(sbyte *)pBuffer = (sbyte)profile_bytes[1828];
+                *pBuffer = (sbyte)profile_bytes[1828];
                 result = 1;
                 return result;
             }
@@ -252,13 +252,13 @@ internal partial class Module1
             }
 
             if (MinorId == 127) {
-                *(sbyte *)pBuffer = (sbyte)profile_bytes[1842];
+                *pBuffer = (sbyte)profile_bytes[1842];
                 result = 1;
                 return result;
             }
 
             if (MinorId == 128) {
-                *(sbyte *)pBuffer = (sbyte)profile_bytes[1843];
+                *pBuffer = (sbyte)profile_bytes[1843];
                 result = 1;
                 return result;
             }
@@ -270,7 +270,7 @@ internal partial class Module1
             }
 
             if (MinorId == 130) {
-                *(sbyte *)pBuffer = (sbyte)profile_bytes[1848];
+                *pBuffer = (sbyte)profile_bytes[1848];
                 result = 1;
                 return result;
             }
@@ -292,7 +292,7 @@ internal partial class Module1
             }
 
             if (MinorId == 133) {
-                *(sbyte *)pBuffer = (sbyte)profile_bytes[2001];
+                *pBuffer = (sbyte)profile_bytes[2001];
                 result = 1;
                 return result;
             }
@@ -432,7 +432,7 @@ internal partial class Module1
 
         // base params
         if (MinorId == 100) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[0];
+            *pBuffer = (sbyte)base_bytes[0];
             result = 1;
             return result;
         }
@@ -483,7 +483,7 @@ internal partial class Module1
         }
 
         if (MinorId == 123) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[188];
+            *pBuffer = (sbyte)base_bytes[188];
             result = 1;
             return result;
         }
@@ -522,13 +522,13 @@ internal partial class Module1
         }
 
         if (MinorId == 200) {
-            *(sbyte *)pBuffer = *(sbyte *)(base_bytes + 436);
+            *pBuffer = *(sbyte *)(base_bytes + 436);
             result = 1;
             return result;
         }
 
         if (MinorId == 201) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[437];
+            *pBuffer = (sbyte)base_bytes[437];
             result = 1;
             return result;
         }
@@ -546,7 +546,7 @@ internal partial class Module1
         }
 
         if (MinorId == 204) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[448];
+            *pBuffer = (sbyte)base_bytes[448];
             result = 1;
             return result;
         }
@@ -564,13 +564,13 @@ internal partial class Module1
         }
 
         if (MinorId == 208) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[456];
+            *pBuffer = (sbyte)base_bytes[456];
             result = 1;
             return result;
         }
 
         if (MinorId == 209) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[457];
+            *pBuffer = (sbyte)base_bytes[457];
             result = 1;
             return result;
         }
@@ -582,79 +582,79 @@ internal partial class Module1
         }
 
         if (MinorId == 210) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[468];
+            *pBuffer = (sbyte)base_bytes[468];
             result = 1;
             return result;
         }
 
         if (MinorId == 220) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[469];
+            *pBuffer = (sbyte)base_bytes[469];
             result = 1;
             return result;
         }
 
         if (MinorId == 226) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[467];
+            *pBuffer = (sbyte)base_bytes[467];
             result = 1;
             return result;
         }
 
         if (MinorId == 260) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[470];
+            *pBuffer = (sbyte)base_bytes[470];
             result = 1;
             return result;
         }
 
         if (MinorId == 265) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[488];
+            *pBuffer = (sbyte)base_bytes[488];
             result = 1;
             return result;
         }
 
         if (MinorId == 266) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[22273];
+            *pBuffer = (sbyte)base_bytes[22273];
             result = 1;
             return result;
         }
 
         if (MinorId == 268) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[22274];
+            *pBuffer = (sbyte)base_bytes[22274];
             result = 1;
             return result;
         }
 
         if (MinorId == 270) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[22275];
+            *pBuffer = (sbyte)base_bytes[22275];
             result = 1;
             return result;
         }
 
         if (MinorId == 269) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[22276];
+            *pBuffer = (sbyte)base_bytes[22276];
             result = 1;
             return result;
         }
 
         if (MinorId == 275) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[22280];
+            *pBuffer = (sbyte)base_bytes[22280];
             result = 1;
             return result;
         }
 
         if (MinorId == 272) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[22277];
+            *pBuffer = (sbyte)base_bytes[22277];
             result = 1;
             return result;
         }
 
         if (MinorId == 273) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[22278];
+            *pBuffer = (sbyte)base_bytes[22278];
             result = 1;
             return result;
         }
 
         if (MinorId == 274) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[22279];
+            *pBuffer = (sbyte)base_bytes[22279];
             result = 1;
             return result;
         }
@@ -667,13 +667,13 @@ internal partial class Module1
         }
 
         if (MinorId == 230) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[471];
+            *pBuffer = (sbyte)base_bytes[471];
             result = 1;
             return result;
         }
 
         if (MinorId == 231) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[472];
+            *pBuffer = (sbyte)base_bytes[472];
             result = 1;
             return result;
         }
@@ -703,48 +703,48 @@ internal partial class Module1
         }
 
         if (MinorId == 240) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[476];
+            *pBuffer = (sbyte)base_bytes[476];
             result = 1;
             return result;
         }
 
         if (MinorId == 245) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[477];
+            *pBuffer = (sbyte)base_bytes[477];
             result = 1;
             return result;
         }
 
         if (MinorId == 250) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[478];
+            *pBuffer = (sbyte)base_bytes[478];
             result = 1;
             return result;
         }
 
         if (MinorId == 255) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[479];
+            *pBuffer = (sbyte)base_bytes[479];
             result = 1;
             return result;
         }
 
         if (MinorId == 256) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[480];
+            *pBuffer = (sbyte)base_bytes[480];
             result = 1;
             return result;
         }
         if (MinorId == 257) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[481];
+            *pBuffer = (sbyte)base_bytes[481];
             result = 1;
             return result;
         }
 
         if (MinorId == 258) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[482];
+            *pBuffer = (sbyte)base_bytes[482];
             result = 1;
             return result;
         }
 
         if (MinorId == 551) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[483];
+            *pBuffer = (sbyte)base_bytes[483];
             result = 1;
             return result;
         }
@@ -762,19 +762,19 @@ internal partial class Module1
         }
 
         if (MinorId == 698) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[582];
+            *pBuffer = (sbyte)base_bytes[582];
             result = 1;
             return result;
         }
 
         if (MinorId == 271) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[583];
+            *pBuffer = (sbyte)base_bytes[583];
             result = 1;
             return result;
         }
 
         if (MinorId == 300) {
-            *(sbyte *)pBuffer = *(sbyte *)(base_bytes + 508);
+            *pBuffer = *(sbyte *)(base_bytes + 508);
             result = 1;
             return result;
         }
@@ -973,7 +973,7 @@ internal partial class Module1
         }
 
         if (MinorId == 500) {
-            *(sbyte *)pBuffer = *(sbyte *)(base_bytes + 509);
+            *pBuffer = *(sbyte *)(base_bytes + 509);
             result = 1;
             return result;
         }
@@ -1016,7 +1016,7 @@ internal partial class Module1
 
         // The stored field is an int; only its low byte is returned.
         if (MinorId == 439) {
-            *(sbyte *)pBuffer = (sbyte)*(int *)(base_bytes + 22296);
+            *pBuffer = (sbyte)*(int *)(base_bytes + 22296);
             result = 1;
             return result;
         }
@@ -1400,13 +1400,13 @@ internal partial class Module1
         }
 
         if (MinorId == 249) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[506];
+            *pBuffer = (sbyte)base_bytes[506];
             result = 1;
             return result;
         }
 
         if (MinorId == 577) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[22504];
+            *pBuffer = (sbyte)base_bytes[22504];
             result = 1;
             return result;
         }
@@ -1436,7 +1436,7 @@ internal partial class Module1
         }
 
         if (MinorId == 152) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[22393];
+            *pBuffer = (sbyte)base_bytes[22393];
             result = 1;
             return result;
         }
@@ -1483,7 +1483,7 @@ internal partial class Module1
         }
 
         if (MinorId == 276) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[566];
+            *pBuffer = (sbyte)base_bytes[566];
             result = 1;
             return result;
         }
@@ -1495,7 +1495,7 @@ internal partial class Module1
         }
 
         if (MinorId == 278) {
-            *(sbyte *)pBuffer = (sbyte)base_bytes[567];
+            *pBuffer = (sbyte)base_bytes[567];
             result = 1;
             return result;
         }
@@ -1541,7 +1541,7 @@ internal partial class Module1
         }
 
         if (par_id == 50) {
-            param_int = *(sbyte *)param_buf;
+            param_int = *param_buf;
             if (param_int == 0 || param_int == 1) {
                 *(sbyte *)(profile_bytes + 200) = (sbyte)param_int;
             }
@@ -1578,7 +1578,7 @@ internal partial class Module1
         }
 
         if (par_id == 109) {
-            param_int = *(sbyte *)param_buf;
+            param_int = *param_buf;
             *(sbyte *)(profile_bytes + 2014) = (sbyte)param_int;
             result = true;
             return result;
@@ -1607,7 +1607,7 @@ internal partial class Module1
         }
 
         if (par_id == 120) {
-            param_int = *(sbyte *)param_buf;
+            param_int = *param_buf;
             if (param_int >= 0 && param_int <= 2) {
                 *(sbyte *)(profile_bytes + 1806) = (sbyte)param_int;
             }
@@ -1616,7 +1616,7 @@ internal partial class Module1
         }
 
         if (par_id == 121) {
-            param_int = *(sbyte *)param_buf;
+            param_int = *param_buf;
             if (param_int == 0 || param_int == 1) {
                 *(sbyte *)(profile_bytes + 1823) = (sbyte)param_int;
             }
@@ -1636,7 +1636,7 @@ internal partial class Module1
         }
 
         if (par_id == 123) {
-            param_int = *(sbyte *)param_buf;
+            param_int = *param_buf;
             if (param_int <= 4 && param_int >= 0) {
                 *(sbyte *)(profile_bytes + 1828) = (sbyte)param_int;
             }
@@ -1673,7 +1673,7 @@ internal partial class Module1
         }
 
         if (par_id == 127) {
-            param_int = *(sbyte *)param_buf;
+            param_int = *param_buf;
             if (param_int == 0 || param_int == 1) {
                 *(sbyte *)(profile_bytes + 1842) = (sbyte)param_int;
             }
@@ -1701,7 +1701,7 @@ internal partial class Module1
         }
 
         if (par_id == 130) {
-            param_int = *(sbyte *)param_buf;
+            param_int = *param_buf;
             if (param_int == 0 || param_int == 1) {
                 *(sbyte *)(profile_bytes + 1848) = (sbyte)param_int;
             }
@@ -1729,7 +1729,7 @@ internal partial class Module1
         }
 
         if (par_id == 133) {
-            param_int = *(sbyte *)param_buf;
+            param_int = *param_buf;
             *(sbyte *)(profile_bytes + 2001) = (sbyte)param_int;
             result = true;
             return result;
@@ -2007,7 +2007,7 @@ internal partial class Module1
         }
 
         if (par_id == 249) {
-            param_int = *(sbyte *)param_buf;
+            param_int = *param_buf;
             if (param_int <= 1) {
                 *(sbyte *)(base_bytes + 506) = (sbyte)param_int;
             }
