@@ -2169,19 +2169,19 @@ internal partial class Module1
     /// </summary>
     internal static bool VCP_isEcoDrivingEnabled()
     {
-        int result;
+        bool result;
 
         if (!ecoDrivingEnabled && !testEcoDrivingEnabled()) {
-            result = 0;
+            result = false;
         } else {
-            result = 1;
+            result = true;
         }
-        return result != 0;
+        return result;
     }
 
-    internal static void VCP_setEcoDrivingEnabled(bool xxx)
+    internal static void VCP_setEcoDrivingEnabled(bool enabled)
     {
-        ecoDrivingEnabled = xxx;
+        ecoDrivingEnabled = enabled;
     }
 
     internal static bool VCP_isAuthorizedIDsEnabled()
@@ -2192,22 +2192,22 @@ internal partial class Module1
         return result;
     }
 
-    internal static void VCP_setAuthorizedIDsEnabled(bool xxx)
+    internal static void VCP_setAuthorizedIDsEnabled(bool enabled)
     {
-        authorizedIDsEnabled = xxx;
+        authorizedIDsEnabled = enabled;
     }
 
     internal static bool isMobileyeAvailable()
     {
-        int result;
+        bool result;
 
         // True for the Pro, TcoHCV and TcoLCV hardware of the current unit, false for any other.
-        if ((VCPLibrary.HardwareVersion.Current.IsPro() || VCPLibrary.HardwareVersion.Current.IsTcoHCV()) || VCPLibrary.HardwareVersion.Current.IsTcoLCV()) {
-            result = 1;
+        if (VCPLibrary.HardwareVersion.Current.IsPro() || VCPLibrary.HardwareVersion.Current.IsTcoHCV() || VCPLibrary.HardwareVersion.Current.IsTcoLCV()) {
+            result = true;
         } else {
-            result = 0;
+            result = false;
         }
-        return result != 0;
+        return result;
     }
 
     /// <summary>
@@ -2254,8 +2254,6 @@ internal partial class Module1
         string localPath;
         int result;
 
-        path = null;
-        localPath = null;
         try {
             // CodeBase is a file URI. Path.GetDirectoryName turns it into a path beginning
             // "file:\", and Substring(6) strips that prefix, so the working directory becomes the
@@ -2289,17 +2287,17 @@ internal partial class Module1
         byte j;
         ushort result;
         ushort CRCCCITT;
-        byte orthree;
+        byte lowBit;
 
         CRCCCITT = 33800;
         usCrc16 = 0;
-        for (i = 0U; i < (uint)ucLen; i++) {
-            usCrc16 = (ushort)((uint)usCrc16 ^ (uint)pucData[i]);
+        for (i = 0U; i < ucLen; i++) {
+            usCrc16 = (ushort)(usCrc16 ^ pucData[i]);
             for (j = 0; j < 8; j++) {
-                orthree = (byte)((uint)usCrc16 & 1U);
-                usCrc16 = (ushort)((uint)usCrc16 >> 1);
-                if (orthree != 0) {
-                    usCrc16 = (ushort)((uint)usCrc16 ^ (uint)CRCCCITT);
+                lowBit = (byte)(usCrc16 & 1);
+                usCrc16 = (ushort)(usCrc16 >> 1);
+                if (lowBit != 0) {
+                    usCrc16 = (ushort)(usCrc16 ^ CRCCCITT);
                 }
             }
         }
@@ -2318,17 +2316,17 @@ internal partial class Module1
         byte j;
         ushort result;
         ushort CRCCCITT;
-        byte orthree;
+        byte lowBit;
 
         CRCCCITT = 33800;
         usCrc16 = 0;
-        for (i = 0U; i < (uint)ucLen; i++) {
-            usCrc16 = (ushort)((uint)usCrc16 ^ (uint)pucData[i]);
+        for (i = 0U; i < ucLen; i++) {
+            usCrc16 = (ushort)(usCrc16 ^ pucData[i]);
             for (j = 0; j < 8; j++) {
-                orthree = (byte)((uint)usCrc16 & 1U);
-                usCrc16 = (ushort)((uint)usCrc16 >> 1);
-                if (orthree != 0) {
-                    usCrc16 = (ushort)((uint)usCrc16 ^ (uint)CRCCCITT);
+                lowBit = (byte)(usCrc16 & 1);
+                usCrc16 = (ushort)(usCrc16 >> 1);
+                if (lowBit != 0) {
+                    usCrc16 = (ushort)(usCrc16 ^ CRCCCITT);
                 }
             }
         }
@@ -2343,10 +2341,8 @@ internal partial class Module1
     internal static byte div_no_modulus(int no_to_divide, int division_factor)
     {
         byte result;
-        byte q;
 
-        q = (byte)((no_to_divide - no_to_divide % division_factor) / division_factor);
-        result = q;
+        result = (byte)((no_to_divide - no_to_divide % division_factor) / division_factor);
         return result;
     }
 
@@ -2355,7 +2351,6 @@ internal partial class Module1
         string theName;
         byte result;
 
-        theName = null;
         // itemas gets this placeholder first and keeps it when 0 is returned, so callers should
         // check the result rather than the text.
         itemas = "tustuma";
@@ -2393,15 +2388,15 @@ internal partial class Module1
 
     internal static bool isTPMS(int id)
     {
-        int result;
+        bool result;
 
         // Tyre sensor I/O ids are 256..291, 36 sensors in all.
         if (id >= 256 && id <= 291) {
-            result = 1;
+            result = true;
         } else {
-            result = 0;
+            result = false;
         }
-        return result != 0;
+        return result;
     }
 
     internal static bool isTPMS(string s, ResourceManager rm)
@@ -2418,7 +2413,6 @@ internal partial class Module1
         string num;
         int result;
 
-        num = null;
         // Sensor numbers are 1-based: "<TPMSTire> 3" gives 256 + 3 - 1 = 258. int.Parse throws
         // when the remainder is not a number.
         num = s.Substring(rm.GetString("TPMSTire").Length);
