@@ -111,7 +111,7 @@ class ConfigFile
     {
         byte[] data = null;
         // Decompose the string
-        int packetLenth, elementCount, packetNr, id, nrLeft;
+        int packetLength, elementCount, packetNr, id, nrLeft;
 
         packetNr = 1;
         nrLeft = bs.Count;
@@ -123,7 +123,7 @@ class ConfigFile
             {
                 // Header layout is little-endian length (which counts the header itself), one
                 // packet number byte, then a little-endian entry count.
-                packetLenth = bs[1] << 8 | bs[0];
+                packetLength = bs[1] << 8 | bs[0];
                 elementCount = bs[4] << 8 | bs[3];
 
                 // Packet numbers must run 1, 2, 3 without gaps; a mismatch discards every
@@ -137,10 +137,10 @@ class ConfigFile
 
                 // A length under 5 or past the end of the buffer throws here and is caught below,
                 // leaving the file empty.
-                List<byte> b = bs.GetRange(5, packetLenth - 5);
+                List<byte> b = bs.GetRange(5, packetLength - 5);
                 // The caller's list is consumed, so it is shorter after construction.
-                bs.RemoveRange(0, packetLenth);
-                nrLeft -= packetLenth;
+                bs.RemoveRange(0, packetLength);
+                nrLeft -= packetLength;
 
                 while (elementCount > 0)
                 {
@@ -176,23 +176,18 @@ class ConfigFile
 
     public byte[] GetContent()
     {
-        List<byte> b = null;
-        byte[] bb = null, bb2 = null;
+        List<byte[]> dataList = GetPackets();
 
-        List<byte[]> dataList = null;
-        dataList = GetPackets();
-
-        b = new List<byte>();
+        List<byte> b = new List<byte>();
         foreach (byte[] data in dataList)
         {
             b.AddRange(data);
         }
 
-        bb = new byte[b.Count];
+        byte[] bb = new byte[b.Count];
         b.CopyTo(bb);
-        bb2 = bb;
 
-        return bb2;
+        return bb;
     }
 
     // Split a configfile into packets so that
@@ -200,15 +195,11 @@ class ConfigFile
     public List<byte[]> GetPackets()
     {
         // Get all keys.
-        List<int> i = null;
         // Ids are sorted so the same parameters always give the same byte sequence, which keeps
         // checksums over the output repeatable.
-        i = new List<int>(elements.Keys);
-        List<byte[]> res = null;
-        res = new List<byte[]>();
-        List<byte> list = null, data = null;
-        list = new List<byte>();
-        data = new List<byte>();
+        List<int> ids = new List<int>(elements.Keys);
+        List<byte[]> res = new List<byte[]>();
+        List<byte> list = new List<byte>(), data = new List<byte>();
         byte[] indata = null;
 
         int len = 0, elementsInPacket = 0, pakkeid = 1;
@@ -216,9 +207,9 @@ class ConfigFile
         // Since we are talking crc-functions
         // and want to get the same results
         // both times, we need to sort...
-        i.Sort();
+        ids.Sort();
 
-        foreach (int k in i)
+        foreach (int k in ids)
         {
             // We sort-of hack when we should
             // "split" the configfile.
@@ -283,9 +274,7 @@ class ConfigFile
             list.CopyTo(bfres);
             res.Add(bfres);
         }
-        List<byte[]> reslist = null;
-        reslist = res;
-        return reslist;
+        return res;
     }
 
     // These functions will be very similar
@@ -297,8 +286,7 @@ class ConfigFile
         // Copies size bytes from unmanaged memory; content must point to at least that many
         // readable bytes.
         int i = 0;
-        byte[] c = null;
-        c = new byte[size];
+        byte[] c = new byte[size];
 
         while (i < size)
         {
@@ -348,11 +336,8 @@ class ConfigFile
 
     public List<int> GetParamIds()
     {
-        List<int> i = null;
-        i = new List<int>(elements.Keys);
-        i.Sort();
-        List<int> ires = null;
-        ires = i;
-        return ires;
+        List<int> ids = new List<int>(elements.Keys);
+        ids.Sort();
+        return ids;
     }
 }
