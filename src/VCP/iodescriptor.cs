@@ -60,22 +60,16 @@ namespace VCP
 
         public virtual List<string> GetINames(System.Resources.ResourceManager rm)
         {
-            List<string> l = null;
-            l = new List<string>();
+            List<string> l = new List<string>();
             l.Add(rm.GetString(Name));
-            List<string> lres = null;
-            lres = l;
-            return lres;
+            return l;
         }
 
         public virtual List<int> GetIds()
         {
-            List<int> l = null;
-            l = new List<int>();
+            List<int> l = new List<int>();
             l.Add(Id);
-            List<int> lres = null;
-            lres = l;
-            return lres;
+            return l;
         }
 
         public virtual int GetId(String iName, System.Resources.ResourceManager rm)
@@ -87,10 +81,7 @@ namespace VCP
         {	// Is this entry a IO eco drive?
             get
             {
-                bool bres = false;
-                bool b1 = (Options & Funcs.IO_ECODRIVE_IO) != 0;
-                bres = b1;
-                return bres;
+                return (Options & Funcs.IO_ECODRIVE_IO) != 0;
             }
         }
 
@@ -98,20 +89,17 @@ namespace VCP
         {	// Does this IO use a SMS?
             get
             {
-                bool bres = false;
                 // True if any of the call-on flags is set, so it also covers the single-flag
                 // properties below.
-                bool b1 = (Options & (Funcs.IO_CALL_ON_RISING |
-                                      Funcs.IO_CALL_ON_FALLING |
-                                      Funcs.IO_CALL_ON_LOW_SPEED |
-                                      Funcs.IO_CALL_ON_HIGH_SPEED |
-                                      Funcs.IO_CALL_ON_CHANGE |
-                                      Funcs.IO_CALL_ON_HYSTERESIS |
-                                      Funcs.IO_CALL_ON_THRESHOLD |
-                                      Funcs.IO_CALL_ON_DELTA_THRESHOLD |
-                                      Funcs.IO_CALL_ON_CHANGE_ANALOG)) != 0;
-                bres = b1;
-                return bres;
+                return (Options & (Funcs.IO_CALL_ON_RISING |
+                                   Funcs.IO_CALL_ON_FALLING |
+                                   Funcs.IO_CALL_ON_LOW_SPEED |
+                                   Funcs.IO_CALL_ON_HIGH_SPEED |
+                                   Funcs.IO_CALL_ON_CHANGE |
+                                   Funcs.IO_CALL_ON_HYSTERESIS |
+                                   Funcs.IO_CALL_ON_THRESHOLD |
+                                   Funcs.IO_CALL_ON_DELTA_THRESHOLD |
+                                   Funcs.IO_CALL_ON_CHANGE_ANALOG)) != 0;
             }
         }
 
@@ -119,10 +107,7 @@ namespace VCP
         {	// Does this integer IO use a SMS when it changes?
             get
             {
-                bool bres = false;
-                bool b1 = (Options & Funcs.IO_CALL_ON_CHANGE) != 0;
-                bres = b1;
-                return bres;
+                return (Options & Funcs.IO_CALL_ON_CHANGE) != 0;
             }
         }
 
@@ -130,12 +115,9 @@ namespace VCP
         {   // Does this IO use Call On Change?
             get
             {
-                bool bres = false;
                 // Reads IO_ALWAYS_CALL, not IO_CALL_ON_CHANGE, so it can differ from
                 // UsesSMSOnChange.
-                bool b1 = (Options & Funcs.IO_ALWAYS_CALL) != 0;
-                bres = b1;
-                return bres;
+                return (Options & Funcs.IO_ALWAYS_CALL) != 0;
             }
         }
 
@@ -143,10 +125,7 @@ namespace VCP
         {   // Does this IO use Call On Hysteresis?
             get
             {
-                bool bres = false;
-                bool b1 = (Options & Funcs.IO_CALL_ON_HYSTERESIS) != 0;
-                bres = b1;
-                return bres;
+                return (Options & Funcs.IO_CALL_ON_HYSTERESIS) != 0;
             }
         }
 
@@ -154,10 +133,7 @@ namespace VCP
         { // Is this a button IO?
             get
             {
-                bool bres = false;
-                bool b1 = (Options & Funcs.IO_BUTTON) != 0;
-                bres = b1;
-                return bres;
+                return (Options & Funcs.IO_BUTTON) != 0;
             }
         }
 
@@ -165,10 +141,7 @@ namespace VCP
         {	// Does this analog IO use a SMS when it changes?
             get
             {
-                bool bres = false;
-                bool b1 = (Options & Funcs.IO_CALL_ON_RISING) != 0;
-                bres = b1;
-                return bres;
+                return (Options & Funcs.IO_CALL_ON_RISING) != 0;
             }
         }
 
@@ -176,10 +149,7 @@ namespace VCP
         {	// Does this analog IO use a SMS when it changes?
             get
             {
-                bool bres = false;
-                bool b1 = (Options & Funcs.IO_CALL_ON_FALLING) != 0;
-                bres = b1;
-                return bres;
+                return (Options & Funcs.IO_CALL_ON_FALLING) != 0;
             }
         }
 
@@ -187,10 +157,7 @@ namespace VCP
         {	// Does this analog IO use a SMS when it changes?
             get
             {
-                bool bres = false;
-                bool b1 = (Options & Funcs.IO_CALL_ON_CHANGE_ANALOG) != 0;
-                bres = b1;
-                return bres;
+                return (Options & Funcs.IO_CALL_ON_CHANGE_ANALOG) != 0;
             }
         }
 
@@ -198,10 +165,7 @@ namespace VCP
         {	// Does this IO use Call-on-change?
             get
             {
-                bool bres = false;
-                bool b1 = (Options & Funcs.IO_CHANGE) != 0;
-                bres = b1;
-                return bres;
+                return (Options & Funcs.IO_CHANGE) != 0;
             }
         }
 
@@ -209,10 +173,7 @@ namespace VCP
         {	// Does this IO use hysteresis?
             get
             {
-                bool bres = false;
-                bool b1 = (Options & Funcs.IO_HYSTERESIS) != 0;
-                bres = b1;
-                return bres;
+                return (Options & Funcs.IO_HYSTERESIS) != 0;
             }
         }
 
@@ -220,10 +181,7 @@ namespace VCP
         {	// Is this a delta IO?
             get
             {
-                bool bres = false;
-                bool b1 = ((Options & Funcs.IO_DELTA_PARAM) != 0);
-                bres = b1;
-                return bres;
+                return ((Options & Funcs.IO_DELTA_PARAM) != 0);
             }
         }
 
@@ -231,10 +189,7 @@ namespace VCP
         {	// Does this IO use Line Cable Voltage?
             get
             {
-                bool bres = false;
-                bool b1 = (Options & Funcs.IO_LCV_PARAM) != 0;
-                bres = b1;
-                return bres;
+                return (Options & Funcs.IO_LCV_PARAM) != 0;
             }
         }
 
@@ -242,10 +197,7 @@ namespace VCP
         {	// Does this IO use DXP state?
             get
             {
-                bool bres = false;
-                bool b1 = (Options & Funcs.IO_DXP_PARAM) != 0;
-                bres = b1;
-                return bres;
+                return (Options & Funcs.IO_DXP_PARAM) != 0;
             }
         }
 
@@ -253,10 +205,7 @@ namespace VCP
         {	// Does this IO use can IOs?
             get
             {
-                bool bres = false;
-                bool b1 = (Options & Funcs.IO_CAN_PARAM) != 0;
-                bres = b1;
-                return bres;
+                return (Options & Funcs.IO_CAN_PARAM) != 0;
             }
         }
 
@@ -264,7 +213,7 @@ namespace VCP
         {
             get
             {
-                Averaging ares = Averaging.None;
+                Averaging ares;
 
                 // Bit 16 wins over bit 1, so a descriptor with both set reports Debounce.
                 if ((Options & 16UL) != 0)
@@ -311,27 +260,21 @@ namespace VCP
         public override List<string> GetINames(System.Resources.ResourceManager rm)
         {	// Skapar ett unikt namn genom att lägga ett nummer efter ordinarie namn.
             // T ex STACKx mellan STACK1 och STACK11.
-            List<string> res = null;
-            res = new List<string>();
+            List<string> res = new List<string>();
             // A range of zero or less gives empty name and id lists.
             int i; for (i = 0; i < rangeSize; i++)
                 res.Add(GetIName(Id + i, rm));
 
-            List<string> resres = null;
-            resres = res;
-            return resres;
+            return res;
         }
 
         public override List<int> GetIds()
         {
-            List<int> res = null;
-            res = new List<int>();
+            List<int> res = new List<int>();
             int i; for (i = 0; i < rangeSize; i++)
                 res.Add(Id + i);
 
-            List<int> resres = null;
-            resres = res;
-            return resres;
+            return res;
         }
 
         /// <summary>
@@ -341,13 +284,11 @@ namespace VCP
         /// </summary>
         public override int GetId(String iName, System.Resources.ResourceManager rm)
         {	// Finn id:t baserat på namnet NAMN x
-            string path = rm.GetString(Name);
+            string name = rm.GetString(Name);
 
-            string sub = iName.Substring(path.Length);
+            string sub = iName.Substring(name.Length);
 
-            int x = int.Parse(sub.Trim()) + Id - 1;
-
-            return x;
+            return int.Parse(sub.Trim()) + Id - 1;
         }
     }
 }
