@@ -14,31 +14,23 @@ class KVParser
 	{
 		// The value is the first run of non-space characters after the colon and one optional
 		// space.
-		string s = "([^:]+):\\s?(\\S+)";
-		regex = new Regex(s);
-		s = "\n";
-		separatorChars = s.ToCharArray();
+		regex = new Regex("([^:]+):\\s?(\\S+)");
+		separatorChars = "\n".ToCharArray();
 	}
 
 	public Dictionary<string, string> parse(string text)
 	{
-		Dictionary<string, string> dictionary = null;
-		string[] array = null;
-		Match match = null;
-		string text2 = null;
-		string value = null;
-		array = text.Split(separatorChars);
-		dictionary = new Dictionary<string, string>();
-		string[] array3 = array;
-		foreach (string text3 in array3)
+		string[] lines = text.Split(separatorChars);
+		Dictionary<string, string> dictionary = new Dictionary<string, string>();
+		foreach (string line in lines)
 		{
-			match = regex.Match(text3);
+			Match match = regex.Match(line);
 			if (match.Success)
 			{
-				text2 = match.Groups[1].Value;
-				value = match.Groups[2].Value;
+				string name = match.Groups[1].Value;
+				string value = match.Groups[2].Value;
 				// A repeated name keeps its last value.
-				dictionary[text2] = value;
+				dictionary[name] = value;
 			}
 		}
 		return dictionary;

@@ -13,34 +13,27 @@ unsafe class VoltageParser
 
 	public VoltageParser()
 	{
-		string s = "\n";
-		separatorChars = s.ToCharArray();
+		separatorChars = "\n".ToCharArray();
 		regex = new Regex("([^:]+):(\\d+)");
 	}
 
 	public void parse(volt_info_str* arg, byte* text)
 	{
-		Dictionary<string, int> dictionary = null;
-		string[] array = null;
-		Match match = null;
-		string text3 = null;
-		string s = null;
 		// The buffer is read as a zero-terminated 8-bit string, so it must end in a zero byte.
-		string text4 = new string((sbyte*)text);
+		string report = new string((sbyte*)text);
 		// Lines are split on '\n' only, so a trailing '\r' stays on each line.
-		array = text4.Split(separatorChars);
-		dictionary = new Dictionary<string, int>();
-		string[] array3 = array;
-		foreach (string text5 in array3)
+		string[] lines = report.Split(separatorChars);
+		Dictionary<string, int> dictionary = new Dictionary<string, int>();
+		foreach (string line in lines)
 		{
-			match = regex.Match(text5);
+			Match match = regex.Match(line);
 			if (match.Success)
 			{
-				text3 = match.Groups[1].Value;
-				s = match.Groups[2].Value;
+				string name = match.Groups[1].Value;
+				string digits = match.Groups[2].Value;
 				// A repeated name keeps its last value; a digit run too large for an int makes
 				// Convert.ToInt32 throw.
-				dictionary[text3] = Convert.ToInt32(s);
+				dictionary[name] = Convert.ToInt32(digits);
 			}
 		}
 		// A name missing from the report leaves that field of arg as it was.
