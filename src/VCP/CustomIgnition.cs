@@ -219,7 +219,7 @@ namespace VCP
 			resources.ApplyResources(checkBox_StateDuration, "checkBox_StateDuration");
 			checkBox_StateDuration.Name = "checkBox_StateDuration";
 			checkBox_StateDuration.UseVisualStyleBackColor = true;
-			checkBox_StateDuration.CheckedChanged += new EventHandler(checkBox1_CheckedChanged);
+			checkBox_StateDuration.CheckedChanged += new EventHandler(checkBox_StateDuration_CheckedChanged);
 			// numericUpDown_StateDuration
 			resources.ApplyResources(numericUpDown_StateDuration, "numericUpDown_StateDuration");
 			numericUpDown_StateDuration.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
@@ -419,20 +419,20 @@ namespace VCP
 			// Each option takes one bit of the ignition mask: DIN1..DIN4 are bits 0-3, movement
 			// 16, supply 32, RPM 64, wheel speed 128, GPS 256, state duration 512, OR logic 1024,
 			// bus ignition 2048. Example: DIN1 + GPS + OR = 1 + 256 + 1024 = 1281.
-			int num = (checkBox_DIN1.Checked ? 1 : 0);
-			int num2 = (checkBox_DIN2.Checked ? 2 : 0);
-			int num3 = (checkBox_DIN3.Checked ? 4 : 0);
-			int num4 = (checkBox_DIN4.Checked ? 8 : 0);
-			int num5 = (checkBox_MovSens.Checked ? 16 : 0);
-			int num6 = (checkBox_PowerSupply.Checked ? 32 : 0);
-			int num7 = (checkBox_RPM.Checked ? 64 : 0);
-			int num8 = (checkBox_WheelSpeed.Checked ? 128 : 0);
-			int num9 = (checkBox_GPSSpeed.Checked ? 256 : 0);
-			int num10 = (checkBox_StateDuration.Checked ? 512 : 0);
+			int din1Bit = (checkBox_DIN1.Checked ? 1 : 0);
+			int din2Bit = (checkBox_DIN2.Checked ? 2 : 0);
+			int din3Bit = (checkBox_DIN3.Checked ? 4 : 0);
+			int din4Bit = (checkBox_DIN4.Checked ? 8 : 0);
+			int movementBit = (checkBox_MovSens.Checked ? 16 : 0);
+			int powerSupplyBit = (checkBox_PowerSupply.Checked ? 32 : 0);
+			int rpmBit = (checkBox_RPM.Checked ? 64 : 0);
+			int wheelSpeedBit = (checkBox_WheelSpeed.Checked ? 128 : 0);
+			int gpsSpeedBit = (checkBox_GPSSpeed.Checked ? 256 : 0);
+			int stateDurationBit = (checkBox_StateDuration.Checked ? 512 : 0);
 			// When OR is not checked, bit 1024 stays clear, which stands for AND.
-			int num11 = (rbOR.Checked ? 1024 : 0);
-			int num12 = (cbCANignition.Checked ? 2048 : 0);
-			*(short*)((byte*)Module1.profile_for_config + 2004) = (short)(num | num2 | num3 | num4 | num5 | num6 | num7 | num8 | num9 | num10 | num11 | num12);
+			int orLogicBit = (rbOR.Checked ? 1024 : 0);
+			int busIgnitionBit = (cbCANignition.Checked ? 2048 : 0);
+			*(short*)((byte*)Module1.profile_for_config + 2004) = (short)(din1Bit | din2Bit | din3Bit | din4Bit | movementBit | powerSupplyBit | rpmBit | wheelSpeedBit | gpsSpeedBit | stateDurationBit | orLogicBit | busIgnitionBit);
 			*(byte*)((byte*)Module1.profile_for_config + 2014) = (byte)numericUpDown_GPSSpeed.Value;
 			*(ushort*)((byte*)Module1.profile_for_config + 2006) = (ushort)numericUpDown_PowerSupply.Value;
 			*(ushort*)((byte*)Module1.profile_for_config + 2008) = (ushort)(numericUpDown_RPM.Value * 8);
@@ -451,7 +451,7 @@ namespace VCP
 			UpdateWarning();
 		}
 
-		private void checkBox1_CheckedChanged(object sender, EventArgs e)
+		private void checkBox_StateDuration_CheckedChanged(object sender, EventArgs e)
 		{
 			numericUpDown_StateDuration.Enabled = checkBox_StateDuration.Checked;
 			UpdateWarning();
