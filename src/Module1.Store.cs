@@ -24,7 +24,7 @@ internal unsafe partial class Module1
     internal static bool ecoDrivingEnabled;
     internal static bool authorizedIDsEnabled;
     internal static bool ecoDriveSupported;
-    internal static bool ef;
+    internal static bool gsmTrackingWarned;
 
     [STAThread]
     internal static int Main(string[] args)

@@ -89,7 +89,7 @@ namespace VCP.Tests
                 Assert.True(Find<TextBox>(dialog, "textBox_NTPServer").Enabled);
                 Find<TextBox>(dialog, "textBox_NTPServer").Text = "time.example.org";
                 Find<NumericUpDown>(dialog, "numericUpDown_RefreshInterval").Value = 12;
-                Module1.ef = true;
+                Module1.gsmTrackingWarned = true;
                 Find<CheckBox>(dialog, "checkBox_EnableGSMTracking").Checked = true;
                 Find<CheckBox>(dialog, "checkBox_TrackWhenEngineOn").Checked = false;
                 Find<NumericUpDown>(dialog, "nud_RequestPositionAfter").Value = 600;

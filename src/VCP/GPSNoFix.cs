@@ -20,7 +20,7 @@ namespace VCP
             this.rm = _rm;
             
             // Keys 0, 2 and 4 pair with localized option names. The NTP name is also what
-            // UpdateNTPRefreshVisiblity compares the selection against.
+            // UpdateNTPRefreshVisibility compares the selection against.
             itemMap=new BiDictionary<int, string>();
             itemMap.Add(0, rm.GetString("TimeSyncNone"));
             itemMap.Add(2, rm.GetString("GSM"));
@@ -28,15 +28,15 @@ namespace VCP
             InitializeComponent();
 
             // Set after InitializeComponent, since the controls are null before it.
-            // UpdateNTPRefreshVisiblity enables these five together.
+            // UpdateNTPRefreshVisibility enables these five together.
             NotGSMControls = new Control[5] { this.textBox_NTPServer, this.numericUpDown_RefreshInterval,
                 this.label_NTPServer, this.label_ReadInterval, this.label_h };
         }
 
-        private void UpdateNTPRefreshVisiblity()
+        private void UpdateNTPRefreshVisibility()
         {
-            bool visibility= (this.comboBox_TimeSync.SelectedItem == rm.GetString("NTP") &&
-                this.checkBox_EnableTimelessSend.Checked) ? true : false;
+            bool visibility = this.comboBox_TimeSync.SelectedItem == rm.GetString("NTP") &&
+                this.checkBox_EnableTimelessSend.Checked;
               
               
             //each of this controls should be enabled only if user has chosen NTP 
@@ -58,18 +58,18 @@ namespace VCP
             CheckBox cb = this.checkBox_EnableGSMTracking;
             showGSMtrackingGroup(cb);
             // if active
-            if (cb.Checked && (!Module1.ef))
+            if (cb.Checked && (!Module1.gsmTrackingWarned))
             {
                 // The flag is set once warned, so the warning shows once per enabling. Unchecking
                 // clears it, so enabling again warns again.
                 messageBoxHelperCPP.msgBoxShow(this, rm.GetString("WarningDataIncrease"), rm.GetString("Warning"),
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                Module1.ef = true;
+                Module1.gsmTrackingWarned = true;
             }
             // if not active
-            else if ((!cb.Checked) && Module1.ef)
+            else if ((!cb.Checked) && Module1.gsmTrackingWarned)
             {
-                Module1.ef = false;
+                Module1.gsmTrackingWarned = false;
             }
         }
 
@@ -79,11 +79,7 @@ namespace VCP
         /// </summary>
         private void showGSMtrackingGroup(CheckBox cb)
         {
-            bool visible;
-            if (cb.Checked)
-                visible = true;
-            else
-                visible = false;
+            bool visible = cb.Checked;
             //metion that all command are dependent on 'checkBox_EnableGSMTracking'
             this.checkBox_TrackWhenEngineOn.Enabled = visible;
             this.label_RequestInterval.Enabled = visible;
@@ -95,11 +91,7 @@ namespace VCP
         }
         private void showTimelessTrackingGroup(CheckBox cb)
         {
-            bool visible;
-            if (cb.Checked)
-                visible = true;
-            else
-                visible = false;
+            bool visible = cb.Checked;
 
             //metion that all commands are dependent on 'checkBox_EnableTimelessSend'
     
@@ -115,18 +107,18 @@ namespace VCP
 
             // Must run after the assignments above, which enable every NTP control. This narrows
             // them back to the case of NTP plus timeless send.
-            this.UpdateNTPRefreshVisiblity();
+            this.UpdateNTPRefreshVisibility();
 
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkBox_EnableTimelessSend_CheckedChanged(object sender, EventArgs e)
         {
             showTimelessTrackingGroup(this.checkBox_EnableTimelessSend);
         }
 
         private void comboBox_TimeSync_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.UpdateNTPRefreshVisiblity();
+            this.UpdateNTPRefreshVisibility();
         }
 
         private void checkBox_CollectData_CheckedChanged(object sender, EventArgs e)
@@ -154,7 +146,7 @@ namespace VCP
             this.checkBox_EnableTimelessSend.Checked = base_bytes[414] != 0;
             this.checkBox_CollectData.Checked = base_bytes[415] != 0;
             // Tracking that is already on was warned about when it was switched on.
-            Module1.ef = base_bytes[22368] != 0;
+            Module1.gsmTrackingWarned = base_bytes[22368] != 0;
             this.checkBox_EnableGSMTracking.Checked = base_bytes[22368] != 0;
             this.checkBox_TrackWhenEngineOn.Checked = base_bytes[22369] != 0;
             SetValue(this.nud_RequestInterval, *(ushort*)(base_bytes + 22370));
