@@ -21,7 +21,7 @@ namespace VCP
 
 		private Label label2;
 
-		private string loadedPathFromResourceFile;
+		private string saveFolder;
 
 		private FolderBrowserDialog folderBrowserDialog1;
 
@@ -39,7 +39,7 @@ namespace VCP
 		{
 			get
 			{
-				return loadedPathFromResourceFile;
+				return saveFolder;
 			}
 		}
 
@@ -48,20 +48,17 @@ namespace VCP
 		/// </summary>
 		private void GetDefaultOrSavedDirectory()
 		{
-			string path = null;
-			StreamWriter streamWriter = null;
-			StreamReader streamReader = null;
-			path = Directory.GetCurrentDirectory();
+			string path = Directory.GetCurrentDirectory();
 			try
 			{
-				streamReader = new StreamReader(path + "\\user.settings");
-				loadedPathFromResourceFile = streamReader.ReadLine();
+				StreamReader streamReader = new StreamReader(path + "\\user.settings");
+				saveFolder = streamReader.ReadLine();
 				streamReader.Close();
 				// A missing or stale folder falls back to the current directory, and the label
 				// turns yellow to flag it.
-				if (!Directory.Exists(loadedPathFromResourceFile))
+				if (!Directory.Exists(saveFolder))
 				{
-					loadedPathFromResourceFile = path;
+					saveFolder = path;
 					label2.BackColor = Color.Yellow;
 				}
 			}
@@ -70,13 +67,13 @@ namespace VCP
 				// Any read failure, including a missing file, rewrites user.settings with the
 				// current directory. A failure on this write is not caught and escapes the
 				// constructor.
-				streamWriter = new StreamWriter(path + "\\user.settings");
+				StreamWriter streamWriter = new StreamWriter(path + "\\user.settings");
 				streamWriter.WriteLine(path);
 				streamWriter.Close();
-				loadedPathFromResourceFile = path;
+				saveFolder = path;
 				label2.BackColor = Color.Yellow;
 			}
-			label2.Text = loadedPathFromResourceFile;
+			label2.Text = saveFolder;
 		}
 
 		public tester_name(string language)
@@ -179,30 +176,21 @@ namespace VCP
 		private void textBox1_TextChanged(object sender, EventArgs e)
 		{
 			// A name needs at least three characters before button1 is enabled.
-			if (textBox1.Text.Length > 2)
-			{
-				button1.Enabled = true;
-			}
-			else
-			{
-				button1.Enabled = false;
-			}
+			button1.Enabled = textBox1.Text.Length > 2;
 		}
 
 		private void button2_Click(object sender, EventArgs e)
 		{
-			StreamWriter streamWriter = null;
-			string selectedPath = null;
 			if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
 			{
-				selectedPath = folderBrowserDialog1.SelectedPath;
+				string selectedPath = folderBrowserDialog1.SelectedPath;
 				// The chosen folder is saved at once, so it persists even if the dialog is then
 				// cancelled.
-				streamWriter = new StreamWriter(Directory.GetCurrentDirectory() + "\\user.settings");
+				StreamWriter streamWriter = new StreamWriter(Directory.GetCurrentDirectory() + "\\user.settings");
 				streamWriter.WriteLine(selectedPath);
 				streamWriter.Close();
-				loadedPathFromResourceFile = selectedPath;
-				label2.Text = loadedPathFromResourceFile;
+				saveFolder = selectedPath;
+				label2.Text = saveFolder;
 				// Color.Empty clears the yellow fallback marking.
 				label2.BackColor = Color.Empty;
 			}
