@@ -463,10 +463,8 @@ namespace VCP
             System.Resources.ResourceManager rm)
         {
             // construct items
-            VCPLibrary.BiDictionary<int, object> res_items = null;
-
             // A new dictionary per call, so callers own the result.
-            res_items = new VCPLibrary.BiDictionary<int, object>();
+            VCPLibrary.BiDictionary<int, object> res_items = new VCPLibrary.BiDictionary<int, object>();
             foreach (PeripheralMapItem pmi in items)
             {
                 // One device may appear under several Ids for different ports; e.g. "CANLog" is Id
@@ -493,7 +491,7 @@ namespace VCP
         {
             Dictionary<string, PortsOptions> res = new Dictionary<string, PortsOptions>();
 
-            string nameId = null;
+            string name = null;
             PortsOptions res_po = null;
 
             foreach (PeripheralMapItem pmi in items)
@@ -505,11 +503,11 @@ namespace VCP
                     // Conflicts stay as resource keys (e.g. "TK"), while the dictionary key is the
                     // looked-up display string. Callers comparing a conflict against the keys must
                     // look it up the same way.
-                    nameId = rm.GetString(pmi.NameId);
+                    name = rm.GetString(pmi.NameId);
                     // Rows are merged by display name, not by Id. Two rows whose NameId resolves
                     // to the same text join into one entry; e.g. "TCOcardreader" rows with Ids 2
                     // and 3 give one entry with ports {PortA, PortB}.
-                    if (res.TryGetValue(nameId, out res_po))
+                    if (res.TryGetValue(name, out res_po))
                     {
                         // join the port and the options
                         foreach (PortsOptions.Port p in pmi.PO.Ports)
@@ -529,7 +527,7 @@ namespace VCP
                     {
                         // Clone so that later merges add into copies; adding into pmi.PO's sets
                         // would change the static table and leak into every later call.
-                        res.Add(nameId, (PortsOptions)pmi.PO.Clone());
+                        res.Add(name, (PortsOptions)pmi.PO.Clone());
                     }
                 }
             }
