@@ -2171,11 +2171,7 @@ internal partial class Module1
     {
         bool result;
 
-        if (!ecoDrivingEnabled && !testEcoDrivingEnabled()) {
-            result = false;
-        } else {
-            result = true;
-        }
+        result = ecoDrivingEnabled || testEcoDrivingEnabled();
         return result;
     }
 
@@ -2202,11 +2198,7 @@ internal partial class Module1
         bool result;
 
         // True for the Pro, TcoHCV and TcoLCV hardware of the current unit, false for any other.
-        if (VCPLibrary.HardwareVersion.Current.IsPro() || VCPLibrary.HardwareVersion.Current.IsTcoHCV() || VCPLibrary.HardwareVersion.Current.IsTcoLCV()) {
-            result = true;
-        } else {
-            result = false;
-        }
+        result = VCPLibrary.HardwareVersion.Current.IsPro() || VCPLibrary.HardwareVersion.Current.IsTcoHCV() || VCPLibrary.HardwareVersion.Current.IsTcoLCV();
         return result;
     }
 
@@ -2391,11 +2383,7 @@ internal partial class Module1
         bool result;
 
         // Tyre sensor I/O ids are 256..291, 36 sensors in all.
-        if (id >= 256 && id <= 291) {
-            result = true;
-        } else {
-            result = false;
-        }
+        result = id >= 256 && id <= 291;
         return result;
     }
 

@@ -18,10 +18,7 @@ namespace VCP
 
             // Ids outside 1000..4999, including negative ones, keep profile 0 and MinorId equal to
             // the full id.
-            if (1000 <= id && id < 5000)
-                IsProfileId = true;
-            else
-                IsProfileId = false;
+            IsProfileId = 1000 <= id && id < 5000;
 
             if (IsProfileId)
             {
